@@ -153,6 +153,9 @@ namespace FortniteReplayAnalyze {
                         else {
                             url = "https://fortnitetracker.com/profile/all/" + Uri.EscapeDataString(playerName);
                         }
+                        if (!OptionManager.GetTrackerConfirm() && new ConfirmTracker().ShowDialog(this) != DialogResult.OK) {
+                            return;
+                        }
                         OpenUrl(url);
                     }
                 }

@@ -34,7 +34,7 @@ namespace FortniteReplayAnalyze {
 
             _eliminations = new List<FlattenElimItem>();
             foreach (KeyValuePair<string, List<Defeat>> defeatsByEliminator in _analyzedData.Defeats) {
-                (string eliminatorId, List<Defeat> defeats) = defeatsByEliminator;
+                (string eliminatorId, List<Defeat> defeats) = (defeatsByEliminator.Key, defeatsByEliminator.Value);
 
                 foreach (Defeat defeat in defeats) {
                     // 匿名名字の処理

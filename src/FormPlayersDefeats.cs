@@ -29,7 +29,7 @@ namespace FortniteReplayAnalyze
                     ListViewItem item = new ListViewItem(uedeat.DefeatedPlayer);
                     string slat = uedeat.IsBot == true ? "Bot" : uedeat.Platform;
                     item.SubItems.Add(slat);
-                    if (uedeat.Reason == EliminationType.Down)
+                    if (uedeat.Reason == Defeat.DefeatReason.DOWN)
                     {
                         item.SubItems.Add("DOWN");
                     }

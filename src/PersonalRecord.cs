@@ -1,6 +1,4 @@
-using FortniteReplayAnalyze.Cloud;
 using FortniteReplayAnalyze.Enums;
-using FortniteReplayAnalyze.FormUtil;
 using ScottPlot;
 using System;
 using System.Collections.Generic;

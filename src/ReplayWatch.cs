@@ -107,7 +107,7 @@ namespace FortniteReplayAnalyze
                     }
                     await Task.Delay(1000);
                 }
-                _form.Invoke(delegate ()
+                _form.Invoke((MethodInvoker)delegate ()
                 {
                     _form.AnalyzeTargetReplayFile(watchNowReplay, true);
                 });
