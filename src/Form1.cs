@@ -250,14 +250,17 @@ namespace FortniteReplayAnalyze
             }
         }
 
-        private string selectOutputFile(string filter)
+        /// <summary>
+        /// 出力ファイルを選択 (出力フォルダを記憶する)
+        /// </summary>
+        public static string SelectOutputFile(IWin32Window owner, string filter)
         {
             SaveFileDialog dlg = new SaveFileDialog();
             dlg.Filter = filter;
             dlg.InitialDirectory = OptionManager.getDirOutputResultFile() == ""
                 ? Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments)
                 : OptionManager.getDirOutputResultFile();
-            if (_analyzedData == null || dlg.ShowDialog(this) != DialogResult.OK)
+            if (dlg.ShowDialog(owner) != DialogResult.OK)
             {
                 return null;
             }
@@ -265,9 +268,27 @@ namespace FortniteReplayAnalyze
             return dlg.FileName;
         }
 
+        /// <summary>
+        /// 出力したHTMLをブラウザで開く (設定による)
+        /// </summary>
+        public static void OpenOutputHtml(string fileName)
+        {
+            if (OptionManager.isAutoOpenHtml())
+            {
+                try
+                {
+                    Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
+                }
+                catch (Exception)
+                {
+                    MessageBox.Show("ブラウザを起動できませんでした。\n" + fileName);
+                }
+            }
+        }
+
         private void menuItemOutputCsv_Click(object sender, EventArgs e)
         {
-            string fileName = selectOutputFile("CSV files (*.csv)|*.csv|All files (*.*)|*.*");
+            string fileName = _analyzedData == null ? null : SelectOutputFile(this, "CSV files (*.csv)|*.csv|All files (*.*)|*.*");
             if (fileName != null)
             {
                 OutputCsv(fileName);
@@ -276,7 +297,7 @@ namespace FortniteReplayAnalyze
 
         private void menuItemOutputHtml_Click(object sender, EventArgs e)
         {
-            string fileName = selectOutputFile("HTML files (*.html)|*.html|All files (*.*)|*.*");
+            string fileName = _analyzedData == null ? null : SelectOutputFile(this, "HTML files (*.html)|*.html|All files (*.*)|*.*");
             if (fileName != null)
             {
                 OutputHtml(fileName);
@@ -297,40 +318,31 @@ namespace FortniteReplayAnalyze
         public void OutputHtml(string fileName)
         {
             string html = new SimpleHtmlResultGenerator(_matchResultItems, _analyzedData.gameMode, OptionManager.GetHtmlTitle(), OptionManager.GetOutputPlayerKills()).TransformText();
-            switch (OptionManager.GetOutputHtmlType())
-            {
-                case "Standard":
-                    html = html.Replace("</head>", StandardStyle(OptionManager.GetHtmlTableColorMode()) + "</head>");
-                    break;
-                case "Custom":
-                    string cssFile = Path.ChangeExtension(fileName, ".css");
-                    File.WriteAllText(cssFile, new OverlayGenerator.CustomCssGenerator().TransformText(), new UTF8Encoding(false));
-                    html = html.Replace("</head>", $"<link rel=\"stylesheet\" href=\"{Path.GetFileName(cssFile)}\">\r\n</head>");
-                    break;
-            }
+            html = html.Replace("</head>", OutputHtmlHead(fileName) + "</head>");
             File.WriteAllText(fileName, html, new UTF8Encoding(false));
-            if (OptionManager.isAutoOpenHtml())
-            {
-                try
-                {
-                    Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
-                }
-                catch (Exception)
-                {
-                    MessageBox.Show("ブラウザを起動できませんでした。\n" + fileName);
-                }
-            }
+            OpenOutputHtml(fileName);
         }
 
         /// <summary>
-        /// 標準HTMLのスタイル (ダーク/ライト)
+        /// HTML出力タイプによるheadの追加分: 標準はダーク/ライトのスタイル、
+        /// CSSカスタマイズはHTMLの横に書き出したスタイルシートへのリンク、HTMLタグのみは無し
         /// </summary>
-        public static string StandardStyle(string colorMode)
+        public static string OutputHtmlHead(string fileName)
         {
-            string colors = colorMode == "light"
-                ? "background-color:#ffffff;color:#222222;} th,td{border:1px solid #cccccc;"
-                : "background-color:#2e3440;color:#eceff4;} th,td{border:1px solid #4c566a;";
-            return "<style>\r\nbody{font-family:sans-serif;" + colors + "padding:4px 8px;}\r\ntable{border-collapse:collapse;}\r\n</style>\r\n";
+            switch (OptionManager.GetOutputHtmlType())
+            {
+                case "Standard":
+                    string colors = OptionManager.GetHtmlTableColorMode() == "light"
+                        ? "background-color:#ffffff;color:#222222;} th,td{border:1px solid #cccccc;"
+                        : "background-color:#2e3440;color:#eceff4;} th,td{border:1px solid #4c566a;";
+                    return "<style>\r\nbody{font-family:sans-serif;" + colors + "padding:4px 8px;}\r\ntable{border-collapse:collapse;}\r\n</style>\r\n";
+                case "Custom":
+                    string cssFile = Path.ChangeExtension(fileName, ".css");
+                    File.WriteAllText(cssFile, new OverlayGenerator.CustomCssGenerator().TransformText(), new UTF8Encoding(false));
+                    return $"<link rel=\"stylesheet\" href=\"{Path.GetFileName(cssFile)}\">\r\n";
+                default:
+                    return "";
+            }
         }
 
         private void menuItemExit_Click(object sender, EventArgs e)

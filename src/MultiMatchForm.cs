@@ -1,6 +1,5 @@
 using System;
 using System.Collections.Generic;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -356,24 +355,9 @@ namespace FortniteReplayAnalyze
             return matches.Count > 0 && matches.All(m => m.result.gameMode.IsCustomMatch);
         }
 
-        private string selectOutputFile(string filter)
-        {
-            SaveFileDialog dlg = new SaveFileDialog();
-            dlg.Filter = filter;
-            dlg.InitialDirectory = OptionManager.getDirOutputResultFile() == ""
-                ? Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments)
-                : OptionManager.getDirOutputResultFile();
-            if (_records.Count == 0 || dlg.ShowDialog(this) != DialogResult.OK)
-            {
-                return null;
-            }
-            OptionManager.setDirOutputResultFile(Path.GetDirectoryName(dlg.FileName));
-            return dlg.FileName;
-        }
-
         private void btnOutputCsv_Click(object sender, EventArgs e)
         {
-            string fileName = selectOutputFile("CSV files (*.csv)|*.csv|All files (*.*)|*.*");
+            string fileName = _records.Count == 0 ? null : Form1.SelectOutputFile(this, "CSV files (*.csv)|*.csv|All files (*.*)|*.*");
             if (fileName != null)
             {
                 OutputCsv(fileName);
@@ -396,7 +380,7 @@ namespace FortniteReplayAnalyze
 
         private void btnOutputJson_Click(object sender, EventArgs e)
         {
-            string fileName = selectOutputFile("JSON files (*.json)|*.json|All files (*.*)|*.*");
+            string fileName = _records.Count == 0 ? null : Form1.SelectOutputFile(this, "JSON files (*.json)|*.json|All files (*.*)|*.*");
             if (fileName != null)
             {
                 OutputJson(fileName);
@@ -429,7 +413,7 @@ namespace FortniteReplayAnalyze
                 }
                 options = formOptions.options;
             }
-            string fileName = selectOutputFile("HTML files (*.html)|*.html|All files (*.*)|*.*");
+            string fileName = _records.Count == 0 ? null : Form1.SelectOutputFile(this, "HTML files (*.html)|*.html|All files (*.*)|*.*");
             if (fileName != null)
             {
                 OutputHtml(fileName, options);
@@ -443,17 +427,7 @@ namespace FortniteReplayAnalyze
         {
             StringBuilder html = new StringBuilder();
             html.Append("<!doctype html>\r\n<html>\r\n<head>\r\n<meta charset=\"utf-8\">\r\n<title>" + WebUtility.HtmlEncode(options.title) + "</title>\r\n");
-            switch (OptionManager.GetOutputHtmlType())
-            {
-                case "Standard":
-                    html.Append(Form1.StandardStyle(OptionManager.GetHtmlTableColorMode()));
-                    break;
-                case "Custom":
-                    string cssFile = Path.ChangeExtension(fileName, ".css");
-                    File.WriteAllText(cssFile, new OverlayGenerator.CustomCssGenerator().TransformText(), new UTF8Encoding(false));
-                    html.Append($"<link rel=\"stylesheet\" href=\"{Path.GetFileName(cssFile)}\">\r\n");
-                    break;
-            }
+            html.Append(Form1.OutputHtmlHead(fileName));
             html.Append("</head>\r\n<body>\r\n<h1 class=\"title\">" + WebUtility.HtmlEncode(options.title) + "</h1>\r\n<table class=\"table\">\r\n<thead><tr><th>順位</th><th>プレイヤー</th><th>合計</th>");
             if (options.IsPlacePoint) html.Append("<th>順位ポイント</th>");
             if (options.IsElimPoint) html.Append("<th>撃破ポイント</th>");
@@ -473,17 +447,7 @@ namespace FortniteReplayAnalyze
             }
             html.Append("</tbody>\r\n</table>\r\n</body>\r\n</html>\r\n");
             File.WriteAllText(fileName, html.ToString(), new UTF8Encoding(false));
-            if (OptionManager.isAutoOpenHtml())
-            {
-                try
-                {
-                    Process.Start(new ProcessStartInfo(fileName) { UseShellExecute = true });
-                }
-                catch (Exception)
-                {
-                    MessageBox.Show("ブラウザを起動できませんでした。\n" + fileName);
-                }
-            }
+            Form1.OpenOutputHtml(fileName);
         }
     }
 }
