@@ -112,6 +112,11 @@ namespace FortniteReplayAnalyze
             }
             _multiPointTables.RemoveAt(index);
             refreshReplayList();
+            if (match != null)
+            {
+                // 集計済みの試合を除いて集計し直す
+                Aggregate();
+            }
         }
 
         private void refreshReplayList()
