@@ -255,7 +255,7 @@ namespace FortniteReplayAnalyze
                             }
                             else if (columns[0] == "name")
                             {
-                                pointTable.Name = columns[1];
+                                pointTable.Name = columns[1].Trim();
                                 tBoxPointTableName.Text = pointTable.Name;
                             }
                             else if (columns[0] == "elimination")

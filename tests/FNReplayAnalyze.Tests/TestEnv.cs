@@ -28,14 +28,20 @@ namespace FNReplayAnalyze.Tests
         /// <summary>Runs the message loop until the task ends (the forms await on it).</summary>
         public static void Pump(Task task, int timeoutMs = 20000)
         {
+            PumpUntil(() => task.IsCompleted, timeoutMs);
+            task.GetAwaiter().GetResult();
+        }
+
+        /// <summary>Runs the message loop until the condition holds (work the forms start without handing back a task).</summary>
+        public static void PumpUntil(Func<bool> done, int timeoutMs = 20000)
+        {
             var end = DateTime.Now.AddMilliseconds(timeoutMs);
-            while (!task.IsCompleted && DateTime.Now < end)
+            while (!done() && DateTime.Now < end)
             {
                 Application.DoEvents();
                 Thread.Sleep(5);
             }
-            Assert.True(task.IsCompleted, "timed out");
-            task.GetAwaiter().GetResult();
+            Assert.True(done(), "timed out");
         }
 
         public static T Find<T>(Control form, string name) where T : Control
