@@ -168,16 +168,16 @@ namespace FortniteReplayAnalyze
                 scoreManager = loadScoreManager(_pointTables[comboPointTable.SelectedIndex - 1].pid);
             }
 
-            // リプレイ毎のポイント表
+            // リプレイ毎のポイント表 (使わないときは全リプレイが共通のポイント表)
             multiScoreManager = new Dictionary<string, ScoreManager>();
+            foreach (MultiPointTable m in _multiPointTables)
+            {
+                multiScoreManager[m.ReplayFile] = !cBoxMultiPointTable.Checked || m.PointTable.pid == 0 ? scoreManager
+                    : m.PointTable.pid == -1 ? scoreManager.TwoTimes()
+                    : loadScoreManager(m.PointTable.pid);
+            }
             if (cBoxMultiPointTable.Checked)
             {
-                foreach (MultiPointTable m in _multiPointTables)
-                {
-                    multiScoreManager[m.ReplayFile] = m.PointTable.pid == 0 ? scoreManager
-                        : m.PointTable.pid == -1 ? scoreManager.TwoTimes()
-                        : loadScoreManager(m.PointTable.pid);
-                }
                 DBManager.SavePointTableMap(_connection, _multiPointTables.ToDictionary(m => m.ReplayFile, m => m.PointTable));
             }
 
@@ -202,7 +202,7 @@ namespace FortniteReplayAnalyze
             foreach (Match match in matches)
             {
                 int i = match.MatchNumber - 1;
-                ScoreManager sm = cBoxMultiPointTable.Checked ? multiScoreManager[match.ReplayFile] : scoreManager;
+                ScoreManager sm = multiScoreManager[match.ReplayFile];
                 foreach (MatchTeam team in match.result.matchTeams)
                 {
                     List<Player> teamPlayers = new List<Player>();
@@ -251,7 +251,7 @@ namespace FortniteReplayAnalyze
                                 : multiMatchPlayers.Find(p => p.Id == edited.Key);
                             if (target != null)
                             {
-                                target.score[i] = edited.Value;
+                                target.score[i] = new ScoreInMatch(edited.Value.Placement, (uint)edited.Value.Kills, sm);    // 今のポイント表で再集計
                             }
                         }
                     }

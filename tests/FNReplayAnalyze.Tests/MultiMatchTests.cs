@@ -60,7 +60,7 @@ namespace FNReplayAnalyze.Tests
 
         static void Edit(MultiMatchForm f, int matchIndex, string name, Action<DtoScoreMatchView> change)
         {
-            using var edit = new FormMultiMatchEdit(f, false);
+            using var edit = new FormMultiMatchEdit(f, Find<CheckBox>(f, "cBoxMultiPointTable").Checked); // as btnEdit_Click
             edit.Show();
             Find<ComboBox>(edit, "comboMatchSelector").SelectedIndex = matchIndex;
             change(edit._dtoScores.Single(d => d.Name == name));
@@ -163,6 +163,16 @@ namespace FNReplayAnalyze.Tests
             Assert.Equal(edited, Rows(f)[0]);
             f.Aggregate();
             Assert.Equal(edited, Rows(f)[0]);
+
+            // リプレイ毎のポイント表 ticked after 集計: the edit uses the table the shown scores were made with (T1)
+            Find<CheckBox>(f, "cBoxMultiPointTable").Checked = true;
+            Edit(f, 0, "name-b1", d => { d.Eliminations = 6; d.IsEdited = true; });
+            Assert.Equal("1|name-b1|30|19|11|1|11|3.7|2.0|3", Rows(f)[0]);
+            // the edited match's table becomes <2倍>: the edited line is scored again with it (2nd 12 + 6 x 2)
+            Find<ListView>(f, "listViewReplays").Items[0].Selected = true;
+            Find<ComboBox>(f, "comboReplayPointTable").SelectedItem = "<2倍>";
+            f.Aggregate();
+            Assert.Contains("1|name-b1|42|25|17|1|11|3.7|2.0|3", Rows(f));
 
             string gameId = f.matches[0].result.GameId;
             Assert.NotNull(f.editJournals.GetScoreJournal(gameId));
