@@ -83,6 +83,15 @@ namespace FortniteReplayAnalyze
             {
                 return;
             }
+            // 順位のないチームがあれば欠損順位の補完を確認する
+            if (!OptionManager.GetRecoverPlacement2() && !OptionManager.GetNeverDisplayConfirmRecover()
+                && analyzedData.matchTeams.Any(t => t.placement == 0)
+                && MessageBox.Show(this, "順位が欠損しているチームがあります。\n欠損順位を補完しますか?", "欠損順位の補完", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+            {
+                OptionManager.SetRecoverPlacement2(true);
+                await AnalyzeTargetReplayFile(replayFile, isAddMatchRecord);
+                return;
+            }
             _analyzedData = analyzedData;
             displayResult();
 
@@ -113,12 +122,9 @@ namespace FortniteReplayAnalyze
                 return;
             }
             ReplayOwner owner = _analyzedData.owner;
-            MatchPlayer ownerPlayer = _analyzedData.getPlayerById(owner.PlayerId);
             lblMode.Text = "モード: " + _analyzedData.gameMode.mode;
             lblPlayDate.Text = "日時: " + _analyzedData.PlayDate.ToLocalTime().ToString();
-            lblPlacement.Text = "順位: #" + owner.placement;
             lblEliminations.Text = "撃破数: " + owner.personalKills;
-            lblTeamEliminations.Text = "チーム撃破数: " + (ownerPlayer?.TeamKills ?? owner.teamKills);
             if (_analyzedData.OwnerDowner != null)
             {
                 lblDowner.Text = $"撃破されたプレイヤー: {displayName(_analyzedData.OwnerDowner)} ({_analyzedData.OwnerDefeatDistance}m)";
@@ -186,6 +192,11 @@ namespace FortniteReplayAnalyze
                     first = false;
                 }
             }
+
+            // 順位とチーム撃破数は一覧と同じ自分のチームから
+            MatchResultItem ownerItem = _matchResultItems.FirstOrDefault(i => i.members.Any(m => m.PlayerId == owner.PlayerId));
+            lblPlacement.Text = "順位: #" + (ownerItem?.placement ?? owner.placement);
+            lblTeamEliminations.Text = "チーム撃破数: " + (ownerItem?.teamKills ?? owner.teamKills);
         }
 
         private void displayArenaPoint()
@@ -232,7 +243,7 @@ namespace FortniteReplayAnalyze
             {
                 downer = name;
             }
-            new FormPlayersDefeats(name, defeats, downer).Show(this);
+            new FormPlayersDefeats(name, defeats, downer).ShowDialog(this);
         }
 
         private void menuItemOpenReplay_Click(object sender, EventArgs e)

@@ -182,11 +182,50 @@ namespace FNReplayAnalyze.Tests
             Analyse(r);
             var list = Find<ListView>(Main, "listViewResult");
             list.Items[1].Selected = true; // a2
-            Handler(Main, "listViewResult_DoubleClick");
-            var form = Owned<FormPlayersDefeats>();
-            Assert.Equal("name-a2", Find<Label>(form, "lblPlayer").Text);
-            Assert.Equal(new[] { "name-o2|Switch|FINISH|AR|10" }, Rows(Find<ListView>(form, "listViewDefeat"), 0, 1, 2, 3, 4));
-            Assert.Equal("撃破されたプレイヤー:  name-b2", Find<Label>(form, "lblDowner").Text);
+            string[] shown = null;
+            var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                var form = Application.OpenForms.OfType<FormPlayersDefeats>().SingleOrDefault();
+                if (form == null) return;
+                timer.Stop();
+                shown = new[] { Find<Label>(form, "lblPlayer").Text, Find<Label>(form, "lblDowner").Text }
+                    .Concat(Rows(Find<ListView>(form, "listViewDefeat"), 0, 1, 2, 3, 4)).ToArray();
+                Find<Button>(form, "btbOK").PerformClick();
+            };
+            timer.Start();
+            Handler(Main, "listViewResult_DoubleClick"); // a dialog: returns when its OK closes it
+            timer.Dispose();
+            Assert.Equal(new[] { "name-a2", "撃破されたプレイヤー:  name-b2", "name-o2|Switch|FINISH|AR|10" }, shown);
+            Assert.Empty(Application.OpenForms.OfType<FormPlayersDefeats>());
+        }
+
+        [Fact]
+        public void HeaderShowsTheOwnersTeamAsListed()
+        {
+            // no placements: with 欠損順位を補完する (the default) the owner's team O is recovered as 2nd
+            var r = Replays.Match();
+            r.GameData.WinningTeam = 3;
+            r.Add("a1", 3, null, 2); r.Add("a2", 3, null, 0);
+            r.Add("o1", 4, null, 1, owner: true); r.Add("o2", 4, null, 0).Kills = 2; // team O's own kills (3), the replay's team count (1)
+            r.Add("c1", 5, null, 0); r.Add("c2", 5, null, 0);
+            r.Kill(100, "c1", "a1"); r.Kill(110, "c2", "o1"); r.Kill(200, "o1", "a1"); r.Kill(210, "o2", "a2");
+            Analyse(r);
+            Assert.Equal("順位: #2", Find<Label>(Main, "lblPlacement").Text);
+            Assert.Equal("チーム撃破数: 3", Find<Label>(Main, "lblTeamEliminations").Text);
+
+            bool byPlayers = OptionManager.isTeamKillByPlayers();
+            try
+            {
+                OptionManager.setTeamKillByPlayers(false);
+                Private(Main, "displayResult"); // as after 設定's OK
+                Assert.Equal("2|1", Rows(Find<ListView>(Main, "listViewResult"), 0, 1)[2]);
+                Assert.Equal("チーム撃破数: 1", Find<Label>(Main, "lblTeamEliminations").Text);
+            }
+            finally
+            {
+                OptionManager.setTeamKillByPlayers(byPlayers);
+            }
         }
 
         [Fact]
