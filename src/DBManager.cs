@@ -56,7 +56,7 @@ namespace FortniteReplayAnalyze
             using (SqliteCommand command = connection.CreateCommand())
             {
                 command.CommandText = @"select version from manage;";
-                SqliteDataReader reader = command.ExecuteReader();
+                using SqliteDataReader reader = command.ExecuteReader();
                 if (reader.Read())
                 {
                     dbCurVer = Convert.ToInt32(reader["version"]);
@@ -83,7 +83,7 @@ namespace FortniteReplayAnalyze
                     using (SqliteCommand command = connection.CreateCommand())
                     {
                         command.CommandText = @"PRAGMA table_info('point_table');";
-                        SqliteDataReader reader = command.ExecuteReader();
+                        using SqliteDataReader reader = command.ExecuteReader();
                         while (reader.Read())
                         {
                             if ("upper_elim".Equals((string)reader[1]))
@@ -175,7 +175,7 @@ namespace FortniteReplayAnalyze
             using (SqliteCommand command = connection.CreateCommand())
             {
                 command.CommandText = @"select id, name from point_table;";
-                SqliteDataReader reader = command.ExecuteReader();
+                using SqliteDataReader reader = command.ExecuteReader();
                 while (reader.Read())
                 {
                     var pt = new PointTableName();
@@ -202,7 +202,7 @@ namespace FortniteReplayAnalyze
                 using (SqliteCommand command = connection.CreateCommand())
                 {
                     command.CommandText = @"select guid from guid where id=1;";
-                    SqliteDataReader reader = command.ExecuteReader();
+                    using SqliteDataReader reader = command.ExecuteReader();
                     if (reader.Read())
                     {
                         guid = (string)reader["guid"];
@@ -242,7 +242,7 @@ namespace FortniteReplayAnalyze
                     command.CommandText = @"SELECT replay, point_id, name FROM multi_point_table WHERE replay=$replay;";
                     command.Parameters.AddWithValue("$replay", replayName);
 
-                    SqliteDataReader reader = command.ExecuteReader();
+                    using SqliteDataReader reader = command.ExecuteReader();
                     if (reader.Read())
                     {
                         var replay = (string)reader["replay"];
@@ -270,7 +270,7 @@ namespace FortniteReplayAnalyze
                     command.CommandText = @"SELECT name, point_id FROM multi_point_table WHERE replay=$replay;";
                     command.Parameters.AddWithValue("$replay", replayFile);
 
-                    SqliteDataReader reader = command.ExecuteReader();
+                    using SqliteDataReader reader = command.ExecuteReader();
                     if (reader.Read())
                     {
                         var pointId = (long)reader["point_id"];

@@ -153,8 +153,11 @@ namespace FortniteReplayAnalyze {
                         else {
                             url = "https://fortnitetracker.com/profile/all/" + Uri.EscapeDataString(playerName);
                         }
-                        if (!OptionManager.GetTrackerConfirm() && new ConfirmTracker().ShowDialog(this) != DialogResult.OK) {
-                            return;
+                        if (!OptionManager.GetTrackerConfirm()) {
+                            using var confirm = new ConfirmTracker();
+                            if (confirm.ShowDialog(this) != DialogResult.OK) {
+                                return;
+                            }
                         }
                         OpenUrl(url);
                     }

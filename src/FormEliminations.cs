@@ -145,7 +145,7 @@ namespace FortniteReplayAnalyze {
         private void btnOutputJson_Click(object sender, EventArgs e) {
             try {
 
-                SaveFileDialog sfdResultFile = new SaveFileDialog();
+                using SaveFileDialog sfdResultFile = new SaveFileDialog();
 
                 //[ファイルの種類]に表示される選択肢を指定する
                 sfdResultFile.Filter = "JSON files (*.json)|*.json|All files (*.*)|*.*";

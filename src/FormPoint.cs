@@ -67,9 +67,8 @@ namespace FortniteReplayAnalyze
                 return;
             }
 
-            if (string.IsNullOrEmpty(tBoxElimicationPoint.Text))
+            if (!readEliminationPoints(out int eliminationPoint, out int upperEliminationPoint))
             {
-                MessageBox.Show("撃破ポイントを半角数字で入力してください");
                 return;
             }
 
@@ -80,15 +79,8 @@ namespace FortniteReplayAnalyze
             }
              
             pointTable.Name = tBoxPointTableName.Text;
-            pointTable.EliminationPoint = int.Parse(tBoxElimicationPoint.Text);
-            if (string.IsNullOrEmpty(tBoxUpperElim.Text))
-            {
-                pointTable.UpperEliminationPoint = PointTableData.NOLIMIT;
-            }
-            else
-            {
-                pointTable.UpperEliminationPoint = int.Parse(tBoxUpperElim.Text);
-            }
+            pointTable.EliminationPoint = eliminationPoint;
+            pointTable.UpperEliminationPoint = upperEliminationPoint;
             
 
             try
@@ -106,6 +98,24 @@ namespace FortniteReplayAnalyze
 
             
          }
+        /// <summary>
+        /// 撃破ポイントと撃破ポイント上限(空欄は上限なし)を読み込む。半角数字でなければメッセージを出してfalse
+        /// </summary>
+        private bool readEliminationPoints(out int eliminationPoint, out int upperEliminationPoint)
+        {
+            upperEliminationPoint = PointTableData.NOLIMIT;
+            if (!int.TryParse(tBoxElimicationPoint.Text, out eliminationPoint))
+            {
+                MessageBox.Show("撃破ポイントを半角数字で入力してください");
+                return false;
+            }
+            if (!string.IsNullOrEmpty(tBoxUpperElim.Text) && !int.TryParse(tBoxUpperElim.Text, out upperEliminationPoint))
+            {
+                MessageBox.Show("撃破ポイント上限を半角数字で入力してください");
+                return false;
+            }
+            return true;
+        }
         private void btnPointTableClose_Click(object sender, EventArgs e)
         {
             this.Close();
@@ -178,16 +188,18 @@ namespace FortniteReplayAnalyze
         {
             
             int selIndex = comboSelctPointTable.SelectedIndex;
+            if (!readEliminationPoints(out int eliminationPoint, out int upperEliminationPoint))
+            {
+                return;
+            }
+            if (tBoxPointTableName.Text.Equals("<2倍>"))
+            {
+                MessageBox.Show("システムに予約されている名前です\r\n別のポイント表の名前に変更してください");
+                return;
+            }
             pointTable.Name = tBoxPointTableName.Text;
-            pointTable.EliminationPoint = int.Parse(tBoxElimicationPoint.Text);
-            if (string.IsNullOrEmpty(tBoxUpperElim.Text))
-            {
-                pointTable.UpperEliminationPoint = PointTableData.NOLIMIT;
-            }
-            else
-            {
-                pointTable.UpperEliminationPoint = int.Parse(tBoxUpperElim.Text);
-            }
+            pointTable.EliminationPoint = eliminationPoint;
+            pointTable.UpperEliminationPoint = upperEliminationPoint;
 
             //DBに保存
             pointTable.Update(points[selIndex].pid, _connection);
@@ -232,7 +244,7 @@ namespace FortniteReplayAnalyze
                 {
                     while ((sLine= sr.ReadLine())!= null)
                     {
-                        if (sLine.StartsWith("#") == false)
+                        if (sLine.StartsWith("#") == false && sLine.Trim().Length > 0)
                         {
                             string[] columns = sLine.Split(',');
 
@@ -404,6 +416,11 @@ namespace FortniteReplayAnalyze
 
         private void menuItemOutputCsv_Click(object sender, EventArgs e)
         {
+            if (this.pointTable == null)
+            {
+                MessageBox.Show("出力するポイント表を選択してください");
+                return;
+            }
             try
             {
                 //SaveFileDialogクラスのインスタンスを作成

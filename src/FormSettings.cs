@@ -188,7 +188,7 @@ namespace FortniteReplayAnalyze
         {
             string docPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 
-            OpenFileDialog dlg = new OpenFileDialog();
+            using OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "Image files (*.png,*.jpg,*.jpeg)|*.png;*.jpg;*.jpeg|All files (*.*)|*.*";
             dlg.InitialDirectory = docPath;
 

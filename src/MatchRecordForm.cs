@@ -212,7 +212,7 @@ namespace FortniteReplayAnalyze
             // 平均計算
             foreach (var record in personalRecords)
             {
-                if (record.GameMode.mode != "Creative" && record.GameMode.mode != "Unknown" && record.GameMode.mode != "UEFN Session" && record.Placement != 0)
+                if (record.GameMode != null && record.GameMode.mode != "Creative" && record.GameMode.mode != "Unknown" && record.GameMode.mode != "UEFN Session" && record.Placement != 0)
                 {
                     MatchCount++;
                     KillCount += record.Eliminations;
@@ -359,6 +359,8 @@ namespace FortniteReplayAnalyze
                 xplot[i] = i + 1;
             }
 
+            // 前回の系列を消してから描画する
+            recordPlot.Plot.Clear();
             var scatter_placement = recordPlot.Plot.AddScatter(xplot, registerPlacementplot, ColorTranslator.FromHtml("#98c379"));
             scatter_placement.LineWidth = 2.0f;
 

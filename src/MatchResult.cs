@@ -36,8 +36,9 @@ namespace FortniteReplayAnalyze
             {
                 return null;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                Forms.MessageBox.Show("リプレイファイルを解析できませんでした\n" + ex.Message, "エラー", Forms.MessageBoxButtons.OK);
                 return null;
             }
         }

@@ -58,7 +58,7 @@ namespace FortniteReplayAnalyze
 
         private void btnAddReplay_Click(object sender, EventArgs e)
         {
-            OpenFileDialog dlg = new OpenFileDialog();
+            using OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "Replay files (*.replay)|*.replay|All files (*.*)|*.*";
             dlg.Multiselect = true;
             if (dlg.ShowDialog(this) == DialogResult.OK)

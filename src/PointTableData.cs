@@ -161,7 +161,7 @@ namespace FortniteReplayAnalyze
             {
                 command.CommandText = "select id, name, elimination, upper_elim from point_table where id=$id;";
                 command.Parameters.AddWithValue("$id", tableId);
-                var reader = command.ExecuteReader();
+                using var reader = command.ExecuteReader();
                 if (reader.Read())
                 {
                     this.Id = (long?)reader["id"];
@@ -175,7 +175,7 @@ namespace FortniteReplayAnalyze
             {
                 command.CommandText = "select place, point from placement where pid=$pid order by place;";
                 command.Parameters.AddWithValue("$pid", tableId);
-                var reader = command.ExecuteReader();
+                using var reader = command.ExecuteReader();
                 List<PlacementPoint> list = new List<PlacementPoint>();
                 while (reader.Read())
                 {

@@ -55,7 +55,8 @@ namespace FortniteReplayAnalyze
                     , MessageBoxButtons.OK);
                 return null;
             }
-            catch (Exception) {
+            catch (Exception ex) {
+                System.Windows.Forms.MessageBox.Show("リプレイファイルが開けませんでした\n" + ex.Message, "エラー", MessageBoxButtons.OK);
                 return null;
             }
 
@@ -402,12 +403,13 @@ namespace FortniteReplayAnalyze
 
                         if (!k.PlayerIsBot && k.PlayerName != null)
                         {
-                            MatchPlayer killMatchPlayer = analyzedData.getPlayerById(killerPlayerId);
+                            // マッチプレイヤーでない撃破者(NPCなど)はIDのまま
+                            string killerName = analyzedData.getPlayerById(killerPlayerId)?.PlayerName ?? killerPlayerId;
                             if (allDownerDic.ContainsKey(k.PlayerName)) {
-                                allDownerDic[k.PlayerName] = killMatchPlayer.PlayerName;
+                                allDownerDic[k.PlayerName] = killerName;
                             }
                             else { 
-                                allDownerDic.Add(k.PlayerName, killMatchPlayer.PlayerName);
+                                allDownerDic.Add(k.PlayerName, killerName);
                             }
                         }
                     }
@@ -529,7 +531,7 @@ namespace FortniteReplayAnalyze
 
         private void SetPlacementFromKillFeed(AnalyzedData analyzedData)
         {
-            if (analyzedData.matchTeams == null)
+            if (analyzedData.matchTeams == null || analyzedData.matchTeams.Count == 0)
             {
                 return;
             }
@@ -604,9 +606,13 @@ namespace FortniteReplayAnalyze
                 uint? winnerIndex = replay.GameData.WinningTeam;
                 if (winnerIndex != null)
                 {
-                    var w = analyzedData.matchTeams.First(t => t.teamIndex == winnerIndex);
-                    placementDictionary[1] = (int)winnerIndex.Value;
-                    w.IsRecover = true;
+                    // 勝利チームがチーム一覧に無いときは1位を決めない
+                    var w = analyzedData.matchTeams.FirstOrDefault(t => t.teamIndex == winnerIndex);
+                    if (w != null)
+                    {
+                        placementDictionary[1] = (int)winnerIndex.Value;
+                        w.IsRecover = true;
+                    }
                 }
             }
             
@@ -902,8 +908,9 @@ namespace FortniteReplayAnalyze
                     , MessageBoxButtons.OK);
                 return null;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                System.Windows.Forms.MessageBox.Show("リプレイファイルが開けませんでした\n" + ex.Message, "エラー", MessageBoxButtons.OK);
                 return null;
             }
             return playMovements.ToArray();

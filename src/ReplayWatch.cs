@@ -82,7 +82,8 @@ namespace FortniteReplayAnalyze
 
         private void Watch_ReplayChange()
         {
-            cts = new CancellationTokenSource();
+            // このリプレイの監視は自分のトークンで止める(次のリプレイの監視と共有しない)
+            var watchCts = cts = new CancellationTokenSource();
 
             Task.Run(async () =>
             {
@@ -92,7 +93,7 @@ namespace FortniteReplayAnalyze
                 DateTime initDateTime = new DateTime(1601, 1, 1, 9, 0, 0);
                 await Task.Delay(65000);
 
-                while (!cts.IsCancellationRequested)
+                while (!watchCts.IsCancellationRequested)
                 {
                     watchFileInfo.Refresh();
                     DateTime watchDive = watchFileInfo.LastWriteTime;
@@ -101,17 +102,24 @@ namespace FortniteReplayAnalyze
                         TimeSpan ts = DateTime.Now.Subtract(watchDive);
                         if (ts > new TimeSpan(0, 0, 0, 20))
                         {
-                            cts.Cancel();
+                            watchCts.Cancel();
                             continue;
                         }
                     }
                     await Task.Delay(1000);
                 }
-                _form.Invoke((MethodInvoker)delegate ()
+                // 閉じられた画面では解析しない
+                if (!_form.IsDisposed)
                 {
-                    _form.AnalyzeTargetReplayFile(watchNowReplay, true);
-                });
-                _watching = false;
+                    _form.Invoke((MethodInvoker)delegate ()
+                    {
+                        _form.AnalyzeTargetReplayFile(watchNowReplay, true);
+                    });
+                }
+                if (cts == watchCts)
+                {
+                    _watching = false;
+                }
 
             });
 

@@ -101,6 +101,9 @@ namespace ScottPlot
             return bar;
         }
 
+        /// <summary>Removes every series.</summary>
+        public void Clear() => Plottables.Clear();
+
         internal Axis GetXAxis(int index)
         {
             if (index != 0)

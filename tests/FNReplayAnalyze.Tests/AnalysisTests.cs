@@ -56,15 +56,17 @@ namespace FNReplayAnalyze.Tests
             var r = Replays.ThreeTeams();
             r.Kill(410, "b2", "a2", cause: 1);   // fall damage: nobody's defeat
             r.Kill(420, "a2", "a2");             // self-elimination
+            r.Add("c1", 6, 4, 0);
+            r.Kill(430, "c1", "npc-guard");      // an NPC, not a match player
 
             var data = Analyze(r);
 
-            Assert.Equal(new[] { "a1", "a2", "o1" }, data.Defeats.Keys.OrderBy(k => k));
+            Assert.Equal(new[] { "a1", "a2", "npc-guard", "o1" }, data.Defeats.Keys.OrderBy(k => k));
             Assert.Equal(new[] { "b2 FINISH", "o1 DOWN", "o1 FINISH" },
                 data.Defeats["a1"].OrderBy(d => d.elapsed).Select(d => $"{d.DefeatedPlayerId} {d.Reason}"));
             Assert.Equal(new[] { "o2" }, data.Defeats["a2"].Select(d => d.DefeatedPlayerId));
             Assert.Equal(2, data.Defeats["o1"].Count);
-            Assert.Equal(new[] { "b1=name-o1", "b2=name-a1", "o1=name-a1", "o2=name-a2" },
+            Assert.Equal(new[] { "b1=name-o1", "b2=name-a1", "c1=npc-guard", "o1=name-a1", "o2=name-a2" },
                 data.AllDowner.OrderBy(p => p.Key).Select(p => $"{p.Key}={p.Value}"));
         }
 
@@ -123,9 +125,29 @@ namespace FNReplayAnalyze.Tests
         }
 
         [Fact]
+        public void RecoverPlacementOptionCopesWithAWinnerOutsideTheTeamsAndWithNoTeams()
+        {
+            var r = Replays.Match();
+            r.GameData.WinningTeam = 9;                          // the winner is not among the teams
+            r.Add("b1", 4, null, 0); r.Add("c1", 5, null, 0);
+            r.Kill(100, "c1", "b1");
+            bool before = OptionManager.GetRecoverPlacement2();
+            try
+            {
+                OptionManager.SetRecoverPlacement2(true);
+                Assert.Equal(new[] { "4:1", "5:2" }, new ReplayAnalyze().readReplayFile(r.Write(), true).matchTeams.Select(t => $"{t.teamIndex}:{t.placement}"));
+                Assert.Empty(new ReplayAnalyze().readReplayFile(Replays.Match().Write(), true).matchTeams);
+            }
+            finally
+            {
+                OptionManager.SetRecoverPlacement2(before);
+            }
+        }
+
+        [Fact]
         public void AMissingFileGivesNull()
         {
-            Assert.Null(new ReplayAnalyze().readReplayFile(Path.Combine(Root, "missing.replay"), true));
+            MessageBoxes(() => Assert.Null(new ReplayAnalyze().readReplayFile(Path.Combine(Root, "missing.replay"), true)));
         }
 
         [Fact]

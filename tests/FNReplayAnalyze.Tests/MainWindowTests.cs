@@ -33,6 +33,7 @@ namespace FNReplayAnalyze.Tests
             foreach (Form f in _main.OwnedForms) f.Dispose();
             _main.Close();
             _main.Dispose();
+            _main = null;
         }
 
         private T Owned<T>() where T : Form => Main.OwnedForms.OfType<T>().Single();
@@ -277,6 +278,8 @@ namespace FNReplayAnalyze.Tests
                 var series = (List<object>)Field(((ScottPlot.FormsPlot)Field(records, "recordPlot")).Plot, "Plottables");
                 var placements = series.Last(p => p is ScottPlot.ScatterPlot);
                 Assert.Equal(new[] { 100.0, 98.0 }, (double[])Field(placements, "Ys")); // 101 - placement, oldest first
+                Handler(records, "btnReadReplays_Click");
+                Assert.Equal(3, series.Count); // read again: the same placement line and two bar series, not added twice
 
                 list.Items[0].Selected = true;
                 Handler(records, "listViewPersonalRecords_DoubleClick");
@@ -296,14 +299,21 @@ namespace FNReplayAnalyze.Tests
             var records = Find<ListView>(Owned<MatchRecordForm>(), "listViewPersonalRecords");
             string file = Replays.ThreeTeams().Write(ReplayDir);
             File.SetLastWriteTime(file, DateTime.Now.AddSeconds(-30)); // its writing stopped half a minute ago
+            Pump(Task.Delay(1000)); // the watcher takes it up first
+            string writing = Replays.ThreeTeams("g2").Write(ReplayDir); // the next match, still being written
+            File.SetLastWriteTime(writing, DateTime.Now.AddHours(1));
             try
             {
                 PumpUntil(() => Find<Label>(Main, "lblPlacement").Text == "順位: #2" && records.Items.Count == 1, 100000);
                 Assert.Equal(file, records.Items[0].SubItems[7].Text);
+                Pump(Task.Delay(5000));
+                Assert.Equal(1, records.Items.Count); // the replay still being written waits
             }
             finally
             {
+                Dispose(); // stop watching before the replays go
                 File.Delete(file);
+                File.Delete(writing);
             }
         }
 

@@ -60,6 +60,34 @@ namespace FNReplayAnalyze.Tests
         }
 
         [Fact]
+        public void FormPointSavesAndUpdatesOnlyHalfWidthDigitsAndNoReservedName()
+        {
+            using var connection = NewDatabase();
+            using var form = new FormPoint(connection);
+            form.Show();
+            List<string> Press(string button, string name, string elimination, string limit)
+            {
+                Find<TextBox>(form, "tBoxPointTableName").Text = name;
+                Find<TextBox>(form, "tBoxElimicationPoint").Text = elimination;
+                Find<TextBox>(form, "tBoxUpperElim").Text = limit;
+                return MessageBoxes(() => typeof(FormPoint).GetMethod(button, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty }));
+            }
+            string digits = "撃破ポイントを半角数字で入力してください", limitDigits = "撃破ポイント上限を半角数字で入力してください";
+
+            typeof(FormPoint).GetMethod("menuItemCreateEmptyTable_Click", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { null, EventArgs.Empty });
+            Assert.Equal(new[] { digits }, Press("btnSavePoint_Click", "A", "３", ""));   // full-width
+            Assert.Equal(new[] { limitDigits }, Press("btnSavePoint_Click", "A", "2", "abc"));
+            Assert.Empty(DBManager.GetAllPointTableNames(connection));
+            Assert.Empty(Press("btnSavePoint_Click", "A", "2", "6"));
+
+            Assert.Equal(new[] { digits }, Press("btnUpdatePoint_Click", "A", "", "6"));
+            Assert.Equal(new[] { limitDigits }, Press("btnUpdatePoint_Click", "A", "2", "x"));
+            Assert.Equal(new[] { "システムに予約されている名前です\r\n別のポイント表の名前に変更してください" }, Press("btnUpdatePoint_Click", "<2倍>", "3", ""));
+            var saved = Load(connection, DBManager.GetAllPointTableNames(connection).Single().pid);
+            Assert.Equal(("A", 2, 6), (saved.Name, saved.EliminationPoint, saved.UpperEliminationPoint));
+        }
+
+        [Fact]
         public void DatabaseSavesUpdatesAndDeletesTablesAndRefusesADuplicateName()
         {
             using var connection = NewDatabase();

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Reflection;
 using System.Text.Json;
 using System.Threading;
 using FortniteReplayReader.Models;
@@ -42,6 +43,24 @@ namespace FNReplayAnalyze.Tests
                 Thread.Sleep(5);
             }
             Assert.True(done(), "timed out");
+        }
+
+        /// <summary>Runs the action, closing each message box that it shows; gives their texts.</summary>
+        public static List<string> MessageBoxes(Action action)
+        {
+            var texts = new List<string>();
+            using var timer = new System.Windows.Forms.Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f.GetType().Name == "MessageBoxForm").ToList())
+                {
+                    texts.Add((string)box.GetType().GetField("msgbox_text", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(box)); // Mono's message box
+                    box.Close();
+                }
+            };
+            timer.Start();
+            action();
+            return texts;
         }
 
         public static T Find<T>(Control form, string name) where T : Control
