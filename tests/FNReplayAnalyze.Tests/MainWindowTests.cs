@@ -307,7 +307,7 @@ namespace FNReplayAnalyze.Tests
                 PumpUntil(() => Find<Label>(Main, "lblPlacement").Text == "順位: #2" && records.Items.Count == 1, 100000);
                 Assert.Equal(file, records.Items[0].SubItems[7].Text);
                 Pump(Task.Delay(5000));
-                Assert.Equal(1, records.Items.Count); // the replay still being written waits
+                Assert.Single(records.Items); // the replay still being written waits
             }
             finally
             {
