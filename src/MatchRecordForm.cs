@@ -119,8 +119,7 @@ namespace FortniteReplayAnalyze
                 {
                     try
                     {
-                        PersonalRecord record = null;
-                        record = AnalyzeMinimal(file);
+                        PersonalRecord record = AnalyzeMinimal(file);
                         if (record != null)
                         {
                             personalRecords.Add(record);
@@ -136,8 +135,7 @@ namespace FortniteReplayAnalyze
                     }
                 }
                 // 日付順に並び替え
-                var items = personalRecords.OrderByDescending(r => r.PlayDate).ToList();
-                personalRecords = items;
+                personalRecords = personalRecords.OrderByDescending(r => r.PlayDate).ToList();
 
                 refreshView();
             }
@@ -248,8 +246,7 @@ namespace FortniteReplayAnalyze
 
             //　リプレイ解析
             var analyze = new ReplayAnalyze(ParseMode.Minimal);
-            AnalyzedData analyzedData = new AnalyzedData();
-            analyzedData = analyze.readReplayFile(file);
+            AnalyzedData analyzedData = analyze.readReplayFile(file);
             if (analyzedData == null)
             {
                 // 解析非対象リプレイ
@@ -291,8 +288,7 @@ namespace FortniteReplayAnalyze
 
             personalRecords.Add(record);
             // 日付順に並び替え
-            var items = personalRecords.OrderByDescending(r => r.PlayDate).ToList();
-            personalRecords = items;
+            personalRecords = personalRecords.OrderByDescending(r => r.PlayDate).ToList();
 
             refreshView();
 
