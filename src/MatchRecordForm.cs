@@ -360,8 +360,8 @@ namespace FortniteReplayAnalyze
             var scatter_placement = recordPlot.Plot.AddScatter(xplot, registerPlacementplot, ColorTranslator.FromHtml("#98c379"));
             scatter_placement.LineWidth = 2.0f;
 
-            var scatter_elimins_asists = recordPlot.Plot.AddBar(registerElimins_asistsplot, ColorTranslator.FromHtml("#e5c07b"));
-            var scatter_eliminations = recordPlot.Plot.AddBar(registerEliminationplot, ColorTranslator.FromHtml("#61aff0"));
+            var bar_elimins_asists = recordPlot.Plot.AddBar(registerElimins_asistsplot, ColorTranslator.FromHtml("#e5c07b"));
+            var bar_eliminations = recordPlot.Plot.AddBar(registerEliminationplot, ColorTranslator.FromHtml("#61aff0"));
 
 
             recordPlot.Refresh();
