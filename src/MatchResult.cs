@@ -19,8 +19,7 @@ namespace FortniteReplayAnalyze
             var readReplay = new ReplayAnalyze();
             try
             {
-                var analyzed = await Task.Run(() => readReplay.readReplayFile(replayFile, true));
-                return analyzed;
+                return await Task.Run(() => readReplay.readReplayFile(replayFile, true));
             }
             catch (FileNotFoundException)
             {
