@@ -24,12 +24,12 @@ namespace FortniteReplayAnalyze
             listViewDefeat.Items.Clear();
             if (_defeats != null)
             {
-                foreach (Defeat uedeat in _defeats)
+                foreach (Defeat defeat in _defeats)
                 {
-                    ListViewItem item = new ListViewItem(uedeat.DefeatedPlayer);
-                    string slat = uedeat.IsBot == true ? "Bot" : uedeat.Platform;
-                    item.SubItems.Add(slat);
-                    if (uedeat.Reason == Defeat.DefeatReason.DOWN)
+                    ListViewItem item = new ListViewItem(defeat.DefeatedPlayer);
+                    string platformText = defeat.IsBot == true ? "Bot" : defeat.Platform;
+                    item.SubItems.Add(platformText);
+                    if (defeat.Reason == Defeat.DefeatReason.DOWN)
                     {
                         item.SubItems.Add("DOWN");
                     }
@@ -37,15 +37,15 @@ namespace FortniteReplayAnalyze
                     {
                         item.SubItems.Add("FINISH");
                     }
-                    if (uedeat.DeathCause.HasValue)
+                    if (defeat.DeathCause.HasValue)
                     {
-                        item.SubItems.Add(DeathCause.ShortDisplay(uedeat.DeathCause));
+                        item.SubItems.Add(DeathCause.ShortDisplay(defeat.DeathCause));
                     }
                     else
                     {
                         item.SubItems.Add("--");
                     }
-                    item.SubItems.Add(uedeat.Distance.ToString());
+                    item.SubItems.Add(defeat.Distance.ToString());
                     listViewDefeat.Items.Add(item);
                 }
             }
