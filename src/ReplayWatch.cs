@@ -22,7 +22,7 @@ namespace FortniteReplayAnalyze
                 _watcher.Path = repFolder;
                 _watcher.Filter = "*.replay";
                 _watcher.NotifyFilter = NotifyFilters.FileName | NotifyFilters.LastWrite;
-                _watcher.SynchronizingObject = (ISynchronizeInvoke)form;
+                _watcher.SynchronizingObject = form;
                 _watcher.Created += new FileSystemEventHandler(watcher_Created);
                 _bEnable = true;
             }
@@ -96,10 +96,10 @@ namespace FortniteReplayAnalyze
                 while (!watchCts.IsCancellationRequested)
                 {
                     watchFileInfo.Refresh();
-                    DateTime watchDive = watchFileInfo.LastWriteTime;
-                    if (!watchDive.Equals(initDateTime))
+                    DateTime lastWriteTime = watchFileInfo.LastWriteTime;
+                    if (!lastWriteTime.Equals(initDateTime))
                     {
-                        TimeSpan ts = DateTime.Now.Subtract(watchDive);
+                        TimeSpan ts = DateTime.Now.Subtract(lastWriteTime);
                         if (ts > new TimeSpan(0, 0, 0, 20))
                         {
                             watchCts.Cancel();
