@@ -58,16 +58,16 @@ namespace FortniteReplayAnalyze
 
         public int[] GetPlacementArrayForScoreManager()
         {
-            int[] array = new int[100];
+            int[] placementPoints = new int[100];
             for (int i = 0; i < 100; i++)
             {
-                array[i] = 0;
+                placementPoints[i] = 0;
             }
             foreach (var placementPoint in this.PlacementPoint)
             {
-                array[placementPoint.Placement - 1] = placementPoint.Point;
+                placementPoints[placementPoint.Placement - 1] = placementPoint.Point;
             }
-            return array;
+            return placementPoints;
         }
 
         public void Save(SqliteConnection connection)
