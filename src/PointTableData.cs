@@ -130,8 +130,7 @@ namespace FortniteReplayAnalyze
                         command.Parameters.AddWithValue("$pid", pid);
                         command.Parameters.AddWithValue("$place", placement.Placement);
                         command.Parameters.AddWithValue("$point", placement.Point);
-                        int result = command.ExecuteNonQuery();
-                        rowCount += result;
+                        rowCount += command.ExecuteNonQuery();
                     }
                 }
 
@@ -248,8 +247,7 @@ namespace FortniteReplayAnalyze
                         command.Parameters.AddWithValue("$pid", this.Id);
                         command.Parameters.AddWithValue("$place", placement.Placement);
                         command.Parameters.AddWithValue("$point", placement.Point);
-                        int result = command.ExecuteNonQuery();
-                        rowCount += result;
+                        rowCount += command.ExecuteNonQuery();
                     }
                 }
 
