@@ -20,7 +20,7 @@ namespace FortniteReplayAnalyze
             // 参加費
             pt -= busFare[division];
             // キルポイント
-            pt += (int)((long)killPoint[division] * teamkills);
+            pt += (int)(killPoint[division] * teamkills);
             // 順位ポイント
             Dictionary<int, int>? placeDic, placeDicCH;
             if (gameMode == "Arena Solo") {
