@@ -186,11 +186,11 @@ namespace FortniteReplayAnalyze
 
         private void btnMapImagePath_Click(object sender, EventArgs e)
         {
-            string docPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
+            string picturesPath = Environment.GetFolderPath(Environment.SpecialFolder.MyPictures);
 
             using OpenFileDialog dlg = new OpenFileDialog();
             dlg.Filter = "Image files (*.png,*.jpg,*.jpeg)|*.png;*.jpg;*.jpeg|All files (*.*)|*.*";
-            dlg.InitialDirectory = docPath;
+            dlg.InitialDirectory = picturesPath;
 
             DialogResult result = dlg.ShowDialog();
             if (result == System.Windows.Forms.DialogResult.OK)
