@@ -315,13 +315,13 @@ namespace FortniteReplayAnalyze
         private void menuItemReadFromCsv_Click(object sender, EventArgs e)
         {
             
-            string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-            OpenFileDialog inputFile = new OpenFileDialog();
-            inputFile.InitialDirectory = desktopPath;
-            inputFile.Filter = "CSV file (*.csv)|*.csv|All files (*.*)|*.*";
-            if (inputFile.ShowDialog() == DialogResult.OK)
+            string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+            OpenFileDialog openDialog = new OpenFileDialog();
+            openDialog.InitialDirectory = documentsPath;
+            openDialog.Filter = "CSV file (*.csv)|*.csv|All files (*.*)|*.*";
+            if (openDialog.ShowDialog() == DialogResult.OK)
             {
-                readPointTableFromCsv(inputFile.FileName);
+                readPointTableFromCsv(openDialog.FileName);
             }
             btnUpdatePoint.Enabled = false;
             btnDeletePointTable.Enabled = false;
@@ -332,29 +332,29 @@ namespace FortniteReplayAnalyze
             try
             {
                 //SaveFileDialogクラスのインスタンスを作成
-                SaveFileDialog filePath = new SaveFileDialog();
+                SaveFileDialog saveDialog = new SaveFileDialog();
                 //何も記入されていなければマイドキュメントていに保存
                 if (OptionManager.getDirOutputResultFile() == "")
                 {
-                    string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-                    filePath.InitialDirectory = desktopPath;
+                    string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+                    saveDialog.InitialDirectory = documentsPath;
                 }
                 //OptionManagerに保存されているディレクトリを参照する
                 else
                 {
-                    filePath.InitialDirectory = OptionManager.getDirOutputResultFile();
+                    saveDialog.InitialDirectory = OptionManager.getDirOutputResultFile();
                 }
                 //[ファイルの種類]ボックスの選択肢を指定
-                filePath.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+                saveDialog.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
                 //上記の選択肢で選ぶやつの指定
-                filePath.FilterIndex = 1;
+                saveDialog.FilterIndex = 1;
 
                 //ダイアログを表示する
-                if (filePath.ShowDialog() == DialogResult.OK)
+                if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
 
                     //保存
-                    using (StreamWriter sw = new StreamWriter(filePath.FileName, false, Encoding.UTF8))
+                    using (StreamWriter sw = new StreamWriter(saveDialog.FileName, false, Encoding.UTF8))
                     {
                         sw.WriteLine("# 先頭が # はコメント行として読み込まれせん");
                         sw.WriteLine("# 保存するときに、CSV(UTF-8)形式で保存してください");
@@ -424,30 +424,30 @@ namespace FortniteReplayAnalyze
             try
             {
                 //SaveFileDialogクラスのインスタンスを作成
-                SaveFileDialog filePath = new SaveFileDialog();
+                SaveFileDialog saveDialog = new SaveFileDialog();
                 //何も記入されていなければマイドキュメントていに保存
                 if (OptionManager.getDirOutputResultFile() == "")
                 {
-                    string desktopPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
-                    filePath.InitialDirectory = desktopPath;
+                    string documentsPath = Environment.GetFolderPath(Environment.SpecialFolder.MyDocuments);
+                    saveDialog.InitialDirectory = documentsPath;
                 }
                 //OptionManagerに保存されているディレクトリを参照する
                 else
                 {
-                    filePath.InitialDirectory = OptionManager.getDirOutputResultFile();
+                    saveDialog.InitialDirectory = OptionManager.getDirOutputResultFile();
                 }
                 //[ファイルの種類]ボックスの選択肢を指定
-                filePath.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
+                saveDialog.Filter = "CSV files (*.csv)|*.csv|All files (*.*)|*.*";
                 //上記の選択肢で選ぶやつの指定
-                filePath.FilterIndex = 1;
+                saveDialog.FilterIndex = 1;
 
                 //ダイアログを表示する
-                if (filePath.ShowDialog() == DialogResult.OK)
+                if (saveDialog.ShowDialog() == DialogResult.OK)
                 {
 
 
                     //保存
-                    using (StreamWriter sw = new StreamWriter(filePath.FileName, false, Encoding.UTF8))
+                    using (StreamWriter sw = new StreamWriter(saveDialog.FileName, false, Encoding.UTF8))
                     {
                         sw.WriteLine("# 先頭が # はコメント行として読み込まれせん");
                         sw.WriteLine("# 保存するときに、CSV(UTF-8)形式で保存してください");
