@@ -124,11 +124,11 @@ namespace FortniteReplayAnalyze
         private void comboSelctPointTable_SelectedIndexChanged(object sender, EventArgs e)
         {
             int selIndex = comboSelctPointTable.SelectedIndex;
-            PointTableData buffer = new PointTableData();
-            buffer.Load(points[selIndex].pid, _connection);
-            if (buffer.Id != null)
+            PointTableData selectedTable = new PointTableData();
+            selectedTable.Load(points[selIndex].pid, _connection);
+            if (selectedTable.Id != null)
             {
-                this.pointTable = buffer;
+                this.pointTable = selectedTable;
                 refreshPointTable();
                 btnUpdatePoint.Enabled = true;
                 btnDeletePointTable.Enabled = true;
@@ -140,14 +140,14 @@ namespace FortniteReplayAnalyze
             //テキストボックスの値を変更
             tBoxPointTableName.Text = pointTable.Name;
             tBoxElimicationPoint.Text = pointTable.EliminationPoint.ToString();
-            int buffer = pointTable.UpperEliminationPoint;
-            if (buffer == PointTableData.NOLIMIT)
+            int upperEliminationPoint = pointTable.UpperEliminationPoint;
+            if (upperEliminationPoint == PointTableData.NOLIMIT)
             {
                 tBoxUpperElim.Text = "";
             }
             else
             {
-                tBoxUpperElim.Text = buffer.ToString();
+                tBoxUpperElim.Text = upperEliminationPoint.ToString();
             }
             //dataGridのデータソースを変更
             placementPointBindingSource.DataSource = pointTable.PlacementPoint;
