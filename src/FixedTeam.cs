@@ -55,20 +55,20 @@ namespace FortniteReplayAnalyze {
 			if (this.score == null || this.score.Length == 0) {
 				return String.Empty;
 			}
-			List<string> scoreTsv = new List<string>();
+			List<string> scoreCsv = new List<string>();
 			// 総スコアカラムを作らないようにするとき
 			foreach (var s in this.score) {
 				if (s == null) {
-					scoreTsv.Add("");
-					scoreTsv.Add("");
-					scoreTsv.Add("");
+					scoreCsv.Add("");
+					scoreCsv.Add("");
+					scoreCsv.Add("");
 				} else {
-					scoreTsv.Add(s.AllScore.ToString());
-					scoreTsv.Add(s.Placement.ToString());
-					scoreTsv.Add(s.Kills.ToString());
+					scoreCsv.Add(s.AllScore.ToString());
+					scoreCsv.Add(s.Placement.ToString());
+					scoreCsv.Add(s.Kills.ToString());
 				}
 			}
-			return String.Join(",", scoreTsv);
+			return String.Join(",", scoreCsv);
 		}
 	}
 
