@@ -120,14 +120,14 @@ namespace FortniteReplayAnalyze
                 {
                     if (dtoScore.IsEdited == true)
                     {
-                        var p = _fixedTeams.GetTeamById(dtoScore.Id);
-                        if (p != null)
+                        var team = _fixedTeams.GetTeamById(dtoScore.Id);
+                        if (team != null)
                         {
                             // 画面上の値でスコアを再生成する
-                            p.score[_matchNumber - 1] = new ScoreInMatch(dtoScore.PlacementNumber, (uint)dtoScore.Eliminations, scoreManager);    // 再集計
-                            p.SummarizeScore();
+                            team.score[_matchNumber - 1] = new ScoreInMatch(dtoScore.PlacementNumber, (uint)dtoScore.Eliminations, scoreManager);    // 再集計
+                            team.SummarizeScore();
 
-                            _editJournals.AddOrUpdate(key, p.members, p.score[_matchNumber - 1]);
+                            _editJournals.AddOrUpdate(key, team.members, team.score[_matchNumber - 1]);
                         }
                     }
                 }
@@ -246,17 +246,17 @@ namespace FortniteReplayAnalyze
             {
                 var j = _journals.Find(j => j.GameId == gameId);
 
-                bool result = false;
+                bool found = false;
                 foreach (var p in players)
                 {
                     if (j.Score.ContainsKey(p.Id))
                     {
                         j.Score[p.Id] = score;
-                        result = true;
+                        found = true;
                         break;
                     }
                 }
-                if (result == false)
+                if (found == false)
                 {
                     // 初登場の場合
                     var p = players.First();
