@@ -49,14 +49,13 @@ namespace FortniteReplayAnalyze
                     if (f.score != null && f.score[_matchNumber - 1] != null)
                     {
                         var score = f.score[_matchNumber - 1];
-                        var dto = new DtoScoreMatchView
+                        _dtoScores.Add(new DtoScoreMatchView
                         {
                             Id = f.Id,
                             Name = f.Name,
                             PlacementNumber = score.Placement,
                             Eliminations = score.Kills,
-                        };
-                        _dtoScores.Add(dto);
+                        });
                     }
                 }
             }
@@ -67,14 +66,13 @@ namespace FortniteReplayAnalyze
                     if (p.score != null && p.score[_matchNumber - 1] != null)
                     {
                         var score = p.score[_matchNumber - 1];
-                        var dto = new DtoScoreMatchView
+                        _dtoScores.Add(new DtoScoreMatchView
                         {
                             Id = p.Id,
                             Name = p.Name,
                             PlacementNumber = score.Placement,
                             Eliminations = score.Kills,
-                        };
-                        _dtoScores.Add(dto);
+                        });
                     }
                 }
             }
@@ -95,8 +93,7 @@ namespace FortniteReplayAnalyze
             {
                 if (m.MatchNumber > 0)
                 {
-                    string text = m.MatchNumber.ToString() + ". " + Path.GetFileName(m.ReplayFile);
-                    comboMatchSelector.Items.Add(text);
+                    comboMatchSelector.Items.Add(m.MatchNumber.ToString() + ". " + Path.GetFileName(m.ReplayFile));
                 }
             }
 
@@ -259,8 +256,7 @@ namespace FortniteReplayAnalyze
                 if (found == false)
                 {
                     // 初登場の場合
-                    var p = players.First();
-                    j.Score[p.Id] = score;
+                    j.Score[players.First().Id] = score;
                 }
             }
             else
@@ -270,8 +266,7 @@ namespace FortniteReplayAnalyze
                     GameId = gameId,
                 };
                 // 初登場の場合
-                var p = players.First();
-                j.Score[p.Id] = score;
+                j.Score[players.First().Id] = score;
                 _journals.Add(j);
             }
         }
