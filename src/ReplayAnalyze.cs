@@ -575,7 +575,7 @@ namespace FortniteReplayAnalyze
 
             int count = analyzedData.matchTeams.Count;
             var maxPlacement = analyzedData.matchTeams.Max(t => t.placement);
-            var placementDictionary = new int[maxPlacement > count ? maxPlacement + 1 : count + 1];
+            var teamIndexByPlacement = new int[maxPlacement > count ? maxPlacement + 1 : count + 1];
           
             bool isPossibleToDecideWinner = false;
 
@@ -597,11 +597,11 @@ namespace FortniteReplayAnalyze
             var placedTeams = analyzedData.matchTeams.FindAll(m => m.placement != 0);
             foreach (var p in placedTeams)
             {
-                placementDictionary[p.placement] = p.teamIndex == null ? 0 : p.teamIndex.Value;
+                teamIndexByPlacement[p.placement] = p.teamIndex == null ? 0 : p.teamIndex.Value;
                 p.IsRecover = true;
             }
 
-            if(placementDictionary[1] == 0)
+            if(teamIndexByPlacement[1] == 0)
             {
                 uint? winnerIndex = replay.GameData.WinningTeam;
                 if (winnerIndex != null)
@@ -610,7 +610,7 @@ namespace FortniteReplayAnalyze
                     var w = analyzedData.matchTeams.FirstOrDefault(t => t.teamIndex == winnerIndex);
                     if (w != null)
                     {
-                        placementDictionary[1] = (int)winnerIndex.Value;
+                        teamIndexByPlacement[1] = (int)winnerIndex.Value;
                         w.IsRecover = true;
                     }
                 }
@@ -630,11 +630,11 @@ namespace FortniteReplayAnalyze
             foreach (MatchTeam mt in eleminatedTeams)
             {
                 int i = analyzedData.matchTeams.Count;
-                while (placementDictionary[i] != 0)
+                while (teamIndexByPlacement[i] != 0)
                 {
                     i--;
                 }
-                placementDictionary[i] = mt.teamIndex == null ? 0 : mt.teamIndex.Value;
+                teamIndexByPlacement[i] = mt.teamIndex == null ? 0 : mt.teamIndex.Value;
                 mt.IsRecover = true;
             }
 
@@ -642,17 +642,17 @@ namespace FortniteReplayAnalyze
             foreach (MatchTeam mt in notEliminatedTeams)
             {
                 int i = analyzedData.matchTeams.Count;
-                while (placementDictionary[i] != 0)
+                while (teamIndexByPlacement[i] != 0)
                 {
                     i--;
                 }
-                placementDictionary[i] = mt.teamIndex == null ? 0 : mt.teamIndex.Value;
+                teamIndexByPlacement[i] = mt.teamIndex == null ? 0 : mt.teamIndex.Value;
                 mt.IsRecover = true;
             }
 
             for (int i = 1; i <= analyzedData.matchTeams.Count; i++)
             {
-                int teamIndex = placementDictionary[i];
+                int teamIndex = teamIndexByPlacement[i];
                 if (teamIndex == 0) continue; // empty
 
                 var team = analyzedData.matchTeams.First(t => t.teamIndex == teamIndex);
