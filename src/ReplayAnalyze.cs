@@ -747,7 +747,7 @@ namespace FortniteReplayAnalyze
             {
                 return null;
             }
-            int maxHeight = 0;
+            int previousHeight = 0;
             int count = 0;
             Unreal.Core.Models.FVector location = null;
             for (int i = 0; i < playerData.Locations.Count; i += 50)
@@ -758,7 +758,7 @@ namespace FortniteReplayAnalyze
                 
                 int limitSecond = followElapsed ? OptionManager.GetElapsedNearly() * 60 : 5 * 60;
 
-                if (currentHeight == maxHeight)
+                if (currentHeight == previousHeight)
                 {
                     count++;
                     if (count < sense)
@@ -774,7 +774,7 @@ namespace FortniteReplayAnalyze
                 }
                 else
                 {
-                    maxHeight = currentHeight;
+                    previousHeight = currentHeight;
                 }
             }
             return location;
