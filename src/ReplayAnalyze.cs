@@ -363,7 +363,7 @@ namespace FortniteReplayAnalyze
             foreach (KillFeedEntry k in killFeeds)
             {
                 if (k.IsRevived == false && k.FinisherOrDownerName != null &&
-                    (k.DeathCause == null || (k.DeathCause != 1 && k.DeathCause != 0)))
+                    (k.DeathCause == null || (k.DeathCause != (int)EDeathCause.FallDamage && k.DeathCause != (int)EDeathCause.OutsideSafeZone)))
                 {
                     string killerPlayerId = k.FinisherOrDownerName;
                     MatchPlayer matchPlayer = analyzedData.getPlayerById(k.PlayerName);
