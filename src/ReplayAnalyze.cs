@@ -282,8 +282,7 @@ namespace FortniteReplayAnalyze
                 {
                     foreach (MatchPlayer p in m.members)
                     {
-                        string playerId = p.PlayerId;
-                        MatchPlayer matchPlayer = analyzedData.getPlayerById(playerId);
+                        MatchPlayer matchPlayer = analyzedData.getPlayerById(p.PlayerId);
                         if (matchPlayer != null)
                             matchPlayer.TeamKills = displayKills;
                     }
@@ -439,7 +438,6 @@ namespace FortniteReplayAnalyze
                         }
                         else if (safeZone.NextCenter == null)
                         {
-                            double? nextRadius = safeZone.NextRadius;
                             count++;
                             continue;
                         }
@@ -469,7 +467,6 @@ namespace FortniteReplayAnalyze
                     {
                         if (gameVersion <= 38)
                         {
-                            double? nextRadius = safeZone.NextRadius;
                             if (safeZone.NextCenter == null) continue;
                         }
                         Zone zone = new Zone();
