@@ -67,20 +67,10 @@ namespace FortniteReplayAnalyze
                 return;
             }
 
-            if (!readEliminationPoints(out int eliminationPoint, out int upperEliminationPoint))
+            if (!setPointTableFromInput())
             {
                 return;
             }
-
-            if(tBoxPointTableName.Text.Equals("<2倍>"))
-            {
-                MessageBox.Show("システムに予約されている名前です\r\n別のポイント表の名前に変更してください");
-                return;
-            }
-             
-            pointTable.Name = tBoxPointTableName.Text;
-            pointTable.EliminationPoint = eliminationPoint;
-            pointTable.UpperEliminationPoint = upperEliminationPoint;
             
 
             try
@@ -99,12 +89,12 @@ namespace FortniteReplayAnalyze
             
          }
         /// <summary>
-        /// 撃破ポイントと撃破ポイント上限(空欄は上限なし)を読み込む。半角数字でなければメッセージを出してfalse
+        /// 名前、撃破ポイント、撃破ポイント上限(空欄は上限なし)をポイント表に設定する。半角数字でないか予約名ならメッセージを出してfalse
         /// </summary>
-        private bool readEliminationPoints(out int eliminationPoint, out int upperEliminationPoint)
+        private bool setPointTableFromInput()
         {
-            upperEliminationPoint = PointTableData.NOLIMIT;
-            if (!int.TryParse(tBoxElimicationPoint.Text, out eliminationPoint))
+            int upperEliminationPoint = PointTableData.NOLIMIT;
+            if (!int.TryParse(tBoxElimicationPoint.Text, out int eliminationPoint))
             {
                 MessageBox.Show("撃破ポイントを半角数字で入力してください");
                 return false;
@@ -114,6 +104,14 @@ namespace FortniteReplayAnalyze
                 MessageBox.Show("撃破ポイント上限を半角数字で入力してください");
                 return false;
             }
+            if (tBoxPointTableName.Text.Equals("<2倍>"))
+            {
+                MessageBox.Show("システムに予約されている名前です\r\n別のポイント表の名前に変更してください");
+                return false;
+            }
+            pointTable.Name = tBoxPointTableName.Text;
+            pointTable.EliminationPoint = eliminationPoint;
+            pointTable.UpperEliminationPoint = upperEliminationPoint;
             return true;
         }
         private void btnPointTableClose_Click(object sender, EventArgs e)
@@ -188,18 +186,10 @@ namespace FortniteReplayAnalyze
         {
             
             int selIndex = comboSelctPointTable.SelectedIndex;
-            if (!readEliminationPoints(out int eliminationPoint, out int upperEliminationPoint))
+            if (!setPointTableFromInput())
             {
                 return;
             }
-            if (tBoxPointTableName.Text.Equals("<2倍>"))
-            {
-                MessageBox.Show("システムに予約されている名前です\r\n別のポイント表の名前に変更してください");
-                return;
-            }
-            pointTable.Name = tBoxPointTableName.Text;
-            pointTable.EliminationPoint = eliminationPoint;
-            pointTable.UpperEliminationPoint = upperEliminationPoint;
 
             //DBに保存
             pointTable.Update(points[selIndex].pid, _connection);
